@@ -1,0 +1,1 @@
+<%@ Application ClassName="WebApplication" Inherits="ASP.global_asax" Language="C#" %>
