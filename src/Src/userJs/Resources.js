@@ -12,10 +12,14 @@ layui.use(['table', 'layer', 'form'], function () {
         table.reload('mainList', { where: { keyword: $('#keyword').val() }, page: { curr: 1 } });
     });
 
-    function openEdit(title, row) {
+    function fill(row) {
         $.each(fields, function (i, field) {
             vm[field] = row ? row[field] || '' : '';
         });
+    }
+
+    function openEdit(title, row) {
+        fill(row);
         $('#IsEdit').prop('readonly', !!row);
         $('#menuContent').hide();
         popup = layer.open({ type: 1, title: title, area: ['600px', '450px'], content: $('#divEdit') });
@@ -45,11 +49,7 @@ layui.use(['table', 'layer', 'form'], function () {
     });
 
     $('.resetAll').click(function () {
-        $.each(fields, function (i, field) {
-            if (field !== 'Id' || !$('#IsEdit').prop('readonly')) {
-                vm[field] = '';
-            }
-        });
+        fill($('#IsEdit').prop('readonly') ? { Id: vm.Id } : null);
         return false;
     });
 
