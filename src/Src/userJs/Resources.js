@@ -1,10 +1,10 @@
 layui.use(['table', 'layer', 'form'], function () {
     var table = layui.table, layer = layui.layer, form = layui.form;
-    var fields = ['Id', 'Name', 'Description', 'AppId', 'AppName'];
     var popup;
 
     // Vue renders #formEdit anew, so it is mounted before anything else binds inside it.
     var vm = new Vue({ el: '#formEdit', data: { Id: '', Name: '', Description: '', AppId: '', AppName: '' } });
+    var fields = Object.keys(vm.$data);
 
     table.init('list', { url: '/Resources/List', where: { keyword: $('#keyword').val() } });
 
