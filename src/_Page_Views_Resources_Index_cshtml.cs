@@ -140,7 +140,7 @@ WriteLiteral(" class=\"form-control\"");
 WriteLiteral(" placeholder=\"资源标识\"");
 
 // The search box is filled from ViewBag.Keyword, so the last search term stays visible after the
-// page reloads. A null Keyword leaves the value attribute empty.
+// page reloads. A null Keyword leaves the value attribute out.
 WriteAttribute("value", Tuple.Create(" value=\"", 877), Tuple.Create("\"", 901)
             , Tuple.Create(Tuple.Create("", 885), Tuple.Create<System.Object, System.Int32>(ViewBag.Keyword
 , 885), false)
@@ -361,8 +361,8 @@ WriteLiteral(" class=\"layui-input-block\"");
 
 WriteLiteral(">\r\n\r\n                    <input");
 
-// AppName is the visible text box. AppId is the hidden input that is actually posted. Choosing a
-// node in the zTree below should fill both. Typing in AppName alone does not change AppId.
+// AppName is the visible text box and AppId the hidden input for the application's id; both are
+// posted. Choosing a node in the zTree below fills both. Typing in AppName alone does not change AppId.
 WriteLiteral(" id=\"AppName\"");
 
 WriteLiteral(" name=\"AppName\"");
@@ -425,8 +425,7 @@ WriteLiteral(" lay-filter=\"formSubmit\"");
 WriteLiteral(">提交</button>\r\n                </div>\r\n            </div>\r\n        </form>" +
 "\r\n    </div>\r\n\r\n</div>\r\n\r\n<script");
 
-// layui.js is loaded before public.js and Resources.js, because those later scripts use the layui
-// global it defines.
+// layui.js is loaded before Resources.js, because that script uses the layui global it defines.
 WriteLiteral(" type=\"text/javascript\"");
 
 WriteLiteral(" src=\"/Src/layui/layui.js\"");
