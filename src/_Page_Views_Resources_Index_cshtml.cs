@@ -40,8 +40,6 @@ namespace ASP
     #line default
     #line hidden
     
-    using System.Runtime.CompilerServices;
-    
     /// <summary>
     /// Page_Views_Resources_Index_cshtml
     /// </summary>
